@@ -1,0 +1,7 @@
+namespace LANLAZA.Data.LtiJson
+{
+    /// <summary>
+    /// Takes no arguments, so any setup of the new wrapper happens after the call.
+    /// </summary>
+    public delegate IJsonWrapper WrapperFactory();
+}
