@@ -1,0 +1,5 @@
+public enum SDKPlatform
+{
+    ANDROID,
+    IOS,
+}

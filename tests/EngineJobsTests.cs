@@ -1,0 +1,508 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using LANLAZA.Data.TypeConversion;
+using Platform.Utils;
+using TestServerData;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+public class EngineJobsTests
+{
+    static GameObject Ui(string name, Transform parent = null)
+    {
+        var go = new GameObject(name);
+        go.AddComponent<RectTransform>();
+        if (parent != null) go.transform.SetParent(parent, false);
+        return go;
+    }
+
+    static Text Label(string name, Transform parent)
+    {
+        return Ui(name, parent).AddComponent<Text>();
+    }
+
+    // The card dealing tool's scene: the player item, the card item and the two grids.
+    static GameObject DealingTool()
+    {
+        var templates = new GameObject("Templates");
+        var playerItem = Ui("PlayerItem", templates.transform);
+        var button = Ui("Button", playerItem.transform);
+        button.AddComponent<Image>();
+        button.AddComponent<Button>();
+        Label("Text", button.transform);
+        Ui("Grid", playerItem.transform);
+        Label("CountText", playerItem.transform);
+        var cardItem = Ui("CardItem", templates.transform);
+        cardItem.AddComponent<Image>();
+        cardItem.AddComponent<Button>();
+        Label("Text", cardItem.transform);
+
+        var tool = Ui("Tool");
+        tool.SetActive(false);
+        var players = tool.AddComponent<PlayerManager>();
+        players.Grid = Ui("Players", tool.transform).transform;
+        players.Item = playerItem;
+        var cards = tool.AddComponent<CreatCardData>();
+        cards.Grid = (RectTransform)Ui("Pool", tool.transform).transform;
+        cards.Item = cardItem.GetComponent<Button>();
+        tool.SetActive(true);
+        EngineHost.Frame();
+        return tool;
+    }
+
+    static void Click(CreatCardData tool, int cardId)
+    {
+        var card = tool.AllCard.FirstOrDefault(c => c.CardId == cardId)
+            ?? tool.PManager.Players.SelectMany(p => p.HandCard).First(c => c.CardId == cardId);
+        card.Btn.onClick.Invoke();
+    }
+
+    [Fact]
+    public void DealingToolDealsSortsSavesAndRestores()
+    {
+        TestScene.Reset();
+        var tool = DealingTool().GetComponent<CreatCardData>();
+        var players = tool.PManager.Players;
+        Assert.Equal(5, players.Count);
+        Assert.Equal(136, tool.AllCard.Count);
+        Assert.Equal("Player3", tool.PManager.Grid.GetChild(2).Find("Button/Text").GetComponent<Text>().text);
+        Assert.Equal("1万", tool.Grid.GetChild(0).Find("Text").GetComponent<Text>().text);
+
+        players[1].button.onClick.Invoke();
+        Assert.Same(players[1], tool.PManager.CurrentPlayer);
+        Assert.Equal(new Color(1, 0, 0), players[1].button.image.color);
+        Assert.All(players.Where(p => p != players[1]), p => Assert.Equal(Color.white, p.button.image.color));
+
+        Click(tool, 5);
+        Click(tool, 2);
+        Assert.Equal(new[] { 2, 5 }, players[1].HandCard.Select(c => c.CardId));
+        Assert.Equal("2", players[1].Grid.parent.Find("CountText").GetComponent<Text>().text);
+        Assert.Same(players[1].HandCard[0].Model.transform, players[1].Grid.GetChild(0));
+        Assert.Equal(134, tool.Grid.childCount);
+
+        Click(tool, 5);
+        Assert.Equal(new[] { 2 }, players[1].HandCard.Select(c => c.CardId));
+        Assert.Equal(3, tool.AllCard.FindIndex(c => c.CardId == 5));
+        Assert.Equal("2万", tool.Grid.GetChild(3).Find("Text").GetComponent<Text>().text);
+
+        tool.Save();
+        Assert.Equal("|2|||", PlayerPrefs.GetString("Info"));
+        UnityEngine.Object.Destroy(tool.gameObject);
+        Assert.Null(GameObject.Find("Tool"));
+        var restored = DealingTool().GetComponent<CreatCardData>();
+        Assert.Equal(new[] { 2 }, restored.PManager.Players[1].HandCard.Select(c => c.CardId));
+        Assert.Equal(135, restored.AllCard.Count);
+
+        restored.Delete();
+        Assert.False(PlayerPrefs.HasKey("Info"));
+        UnityEngine.Object.Destroy(restored.gameObject);
+        Assert.Empty(DealingTool().GetComponent<CreatCardData>().PManager.Players.SelectMany(p => p.HandCard));
+    }
+
+    [Fact]
+    public void RecyclingListShowsRowsFromIndexAndRebuildsOnH()
+    {
+        TestScene.Reset();
+        var view = Ui("Viewport");
+        ((RectTransform)view.transform).sizeDelta = new Vector2(200, 300);
+        var scroll = view.AddComponent<ScrollRect>();
+        var grid = (RectTransform)Ui("Grid", view.transform).transform;
+        var item = Ui("Item");
+        Label("Text", item.transform);
+        var move = new GameObject("List").AddComponent<Move>();
+        move.Grid = grid;
+        move.Item = item;
+        move.DateCount = 7;
+        EngineHost.Frame();
+
+        Func<string[]> shown = () => move.MoveItemList.Where(m => m.Rect.gameObject.activeSelf).Select(m => m.NumText.text).ToArray();
+        Assert.Equal(5, grid.childCount);
+        Assert.Equal(new[] { "0", "1", "2", "3", "4" }, shown());
+        Assert.Equal(700, grid.sizeDelta.y);
+
+        grid.anchoredPosition = new Vector2(0, 250);
+        scroll.onValueChanged.Invoke(new Vector2(0, 0.5f));
+        Assert.Equal(2, move.Index);
+        Assert.Equal(new[] { "2", "3", "4", "5", "6" }, shown());
+
+        grid.anchoredPosition = new Vector2(0, 900);
+        scroll.onValueChanged.Invoke(Vector2.zero);
+        Assert.Equal(4, move.Index);
+        Assert.Equal(new[] { "4", "5", "6" }, shown());
+
+        move.DateCount = 2;
+        EngineHost.Frame(KeyCode.H);
+        Assert.Equal(0, move.Index);
+        Assert.Equal(new[] { "0", "1" }, shown());
+        Assert.Equal(300, grid.sizeDelta.y);
+    }
+
+    static float Angle(float z)
+    {
+        return ((z % 360) + 360) % 360;
+    }
+
+    [Fact]
+    public void CardFanLaysCardsOnTheEllipse()
+    {
+        TestScene.Reset();
+        var parent = Ui("Hand").transform;
+        var card = Ui("Card");
+        card.SetActive(false);
+        var fan = new GameObject("Fan").AddComponent<PDKTest>();
+        fan.ImageCard = card;
+        fan.Parent = parent;
+        fan.Count = 3;
+        EngineHost.Frame();
+        EngineHost.Frame(KeyCode.R);
+        Assert.Equal(3, parent.childCount);
+
+        EngineHost.Frame(KeyCode.W);
+        Assert.Equal(4, parent.childCount);
+        // Even count: the two middle cards half a spacing either side of the centre.
+        float x = Mathf.Pow(12f / 16, 0.0625f);
+        float offsetX = 60 + (162.85715f - 6.428571f * 4 - 60) * x;
+        float maxAngles = -0.015625f * 16 - 1;
+        float anglesZ = (maxAngles - maxAngles * x) + (-7.7333336f + 0.33333334f * 4 - maxAngles) * x;
+        float a = 466.66666f + 8.333333f * 4 + 10;
+        float[] xs = { -1.5f * offsetX, -0.5f * offsetX, 0.5f * offsetX, 1.5f * offsetX };
+        float[] zs = { -1.5f * anglesZ, -0.5f * anglesZ, 0.5f * anglesZ, 1.5f * anglesZ };
+        for (int i = 0; i < 4; i++)
+        {
+            var rect = (RectTransform)parent.GetChild(i);
+            Assert.True(rect.gameObject.activeSelf);
+            Assert.Equal(xs[i], rect.anchoredPosition.x, 3);
+            // Each pair shares the y of its left card's x.
+            float left = i == 0 || i == 3 ? xs[0] : xs[1];
+            Assert.Equal(Mathf.Sqrt(1 - left * left / (a * a)), rect.anchoredPosition.y, 4);
+            Assert.Equal(Angle(zs[i]), rect.eulerAngles.z, 3);
+        }
+
+        EngineHost.Frame(KeyCode.S);
+        Assert.Equal(3, parent.childCount);
+        // Odd count: the middle card on the centre line at the top of the ellipse.
+        var middle = (RectTransform)parent.GetChild(1);
+        Assert.Equal(0, middle.anchoredPosition.x, 4);
+        Assert.Equal(1, middle.anchoredPosition.y, 4);
+        Assert.Equal(0, middle.eulerAngles.z, 4);
+        Assert.Equal(-fan.offsetX, ((RectTransform)parent.GetChild(0)).anchoredPosition.x, 3);
+        Assert.Equal(Angle(fan.anglesZ), parent.GetChild(2).eulerAngles.z, 3);
+    }
+
+    [Fact]
+    public void Card3dShowsShadowsByCategoryAndDirection()
+    {
+        TestScene.Reset();
+        var tile = new GameObject("Tile");
+        foreach (var n in new[] { "shadowup", "shadowbottom", "shadowback", "GuiPai" })
+            new GameObject(n).transform.SetParent(tile.transform);
+        var card = tile.AddComponent<Card3d>();
+        Func<string> shown = () => string.Join(",", new[] { "shadowup", "shadowbottom", "shadowback" }.Where(n => tile.transform.Find(n).gameObject.activeSelf));
+
+        card.Category = Card3d.Card3d_Category.CATEGORY_HAND;
+        card.Dir = Card3d.Card3d_Dir.DIR_DOWN;
+        Assert.Equal("", shown());
+        foreach (var dir in new[] { Card3d.Card3d_Dir.DIR_RIGHT, Card3d.Card3d_Dir.DIR_UP, Card3d.Card3d_Dir.DIR_LEFT })
+        {
+            card.Dir = dir;
+            Assert.Equal("shadowbottom", shown());
+        }
+        var expected = new Dictionary<Card3d.Card3d_Category, string>
+        {
+            { Card3d.Card3d_Category.CATEGORY_PENGCHIGANG_FRONT, "shadowup" },
+            { Card3d.Card3d_Category.CATEGORY_PENGCHIGANG_BACK, "shadowback" },
+            { Card3d.Card3d_Category.CATEGORY_HEAP, "shadowup" },
+        };
+        foreach (var pair in expected)
+            foreach (Card3d.Card3d_Dir dir in Enum.GetValues(typeof(Card3d.Card3d_Dir)))
+            {
+                card.Dir = dir;
+                card.Category = pair.Key;
+                Assert.Equal(pair.Value, shown());
+            }
+        Assert.Equal(0, tile.layer);
+
+        card.Category = Card3d.Card3d_Category.CATEGORY_SENDED;
+        Assert.Equal("shadowback", shown());
+        Assert.Equal(8, tile.layer);
+        Assert.Equal(8, tile.transform.Find("GuiPai").gameObject.layer);
+        Assert.Equal(0, tile.transform.Find("shadowup").gameObject.layer);
+    }
+
+    [Fact]
+    public void RotateTurnsHundredDegreesASecond()
+    {
+        TestScene.Reset();
+        var go = new GameObject("Spinner");
+        go.transform.eulerAngles = new Vector3(0, 10, 0);
+        go.AddComponent<Rotate>();
+        for (int i = 0; i < 20; i++) EngineHost.Frame();
+        Assert.Equal(110, go.transform.eulerAngles.y, 3);
+        Assert.Equal(0, go.transform.eulerAngles.x, 3);
+    }
+
+    [Fact]
+    public void DragableHandleFollowsThePointer()
+    {
+        TestScene.Reset();
+        var root = Ui("UIRoot");
+        root.transform.position = new Vector3(100, 50, 0);
+        var panel = Ui("Panel", root.transform);
+        panel.transform.localPosition = new Vector3(0, 0, 5);
+        var handle = panel.AddComponent<DragableHandle>();
+        var data = new PointerEventData(null) { position = new Vector2(300, 200) };
+        handle.OnBeginDrag(data);
+        Assert.Equal(new Vector3(300, 200, 5), panel.transform.position);
+        data.position = new Vector2(320, 180);
+        handle.OnDrag(data);
+        Assert.Equal(new Vector3(220, 130, 5), panel.transform.localPosition);
+        data.position = new Vector2(10, 20);
+        handle.OnEndDrag(data);
+        Assert.Equal(new Vector2(-90, -30), ((RectTransform)panel.transform).anchoredPosition);
+    }
+
+    [Fact]
+    public void UpdatePanelShowsProgressAndHides()
+    {
+        TestScene.Reset();
+        var popUp = Ui("PopUpUI");
+        var panel = GameObject.Instantiate(Resources.Load<GameObject>("UpdatePanel/UpdatePanel"), popUp.transform);
+        Ui("Other", popUp.transform);
+        var rect = (RectTransform)panel.transform;
+        rect.offsetMin = new Vector2(5, 5);
+        EngineHost.Frame();
+        var manager = panel.GetComponent<UpdateManager>();
+        Assert.Same(manager, UpdateManager.Instance);
+        Assert.Equal(Vector2.zero, rect.offsetMin);
+        Assert.Equal(Vector2.zero, rect.offsetMax);
+
+        manager.SetProgress("downloading", 0.25f, 0);
+        Assert.Equal("downloading", manager.message.text);
+        Assert.Equal(0.25f, manager.Pro_Slider.value);
+        Assert.Same(panel.transform, popUp.transform.GetChild(1));
+
+        Assert.NotNull(GameObject.Find("PopUpUI/UpdatePanel(Clone)"));
+        manager.SetPanelState(false);
+        Assert.False(panel.activeSelf);
+        Assert.Null(GameObject.Find("PopUpUI/UpdatePanel(Clone)"));
+    }
+
+    [Fact]
+    public void ConcurrentLinkedQueueKeepsOrderAcrossThreads()
+    {
+        var queue = new ConcurrentLinkedQueue<int>();
+        Assert.True(queue.IsEmpty);
+        queue.Enqueue(1);
+        queue.Enqueue(2);
+        int item;
+        Assert.True(queue.TryDequeue(out item));
+        Assert.Equal(1, item);
+        Assert.True(queue.Clear());
+        Assert.True(queue.IsEmpty);
+        Assert.False(queue.TryDequeue(out item));
+
+        var threads = Enumerable.Range(0, 2).Select(t => new Thread(() =>
+        {
+            for (int i = 0; i < 20000; i++) queue.Enqueue(t * 100000 + i);
+        })).ToList();
+        threads.ForEach(t => t.Start());
+        var seen = new List<int>();
+        while (threads.Any(t => t.IsAlive) || !queue.IsEmpty)
+            if (queue.TryDequeue(out item)) seen.Add(item);
+        Assert.Equal(40000, seen.Count);
+        Assert.Equal(Enumerable.Range(0, 20000), seen.Where(v => v < 100000));
+        Assert.Equal(Enumerable.Range(100000, 20000), seen.Where(v => v >= 100000));
+    }
+
+    [Fact]
+    public void FromStringGetBytesUsesTheEncoding()
+    {
+        Assert.Equal(new byte[] { 0x61, 0xE7, 0x89, 0x8C }, FromString.GetBytes("a牌", Encoding.UTF8));
+        Assert.Equal(4, FromString.GetBytes("a牌", Encoding.Unicode).Length);
+        Assert.Throws<ArgumentNullException>(() => FromString.GetBytes(null, Encoding.UTF8));
+    }
+
+    // Engine rules the jobs rest on.
+
+    public class Holder : MonoBehaviour
+    {
+        public GameObject Child;
+        public Text Label;
+        public GameObject Outside;
+        public List<Text> Labels = new List<Text>();
+        public int Count;
+        public bool SawCount;
+        public List<string> Calls = new List<string>();
+        List<int> hidden = new List<int> { 1 };
+
+        void Awake() { SawCount = Count == 3; Calls.Add("Awake"); }
+        void OnEnable() { Calls.Add("OnEnable"); }
+        void Start() { Calls.Add("Start"); }
+        void Update() { Calls.Add("Update"); if (Count < 0) throw new InvalidOperationException("bad count"); }
+        void OnDisable() { Calls.Add("OnDisable"); }
+        void OnDestroy() { Calls.Add("OnDestroy"); }
+        void OnApplicationPause(bool paused) { Calls.Add("Pause " + paused); }
+        public int Hidden { get { return hidden.Count; } set { hidden.Add(value); } }
+    }
+
+    [Fact]
+    public void InstantiateCopiesTheTreeAndRemapsReferences()
+    {
+        TestScene.Reset();
+        var outside = new GameObject("Outside");
+        var root = new GameObject("Root");
+        root.SetActive(false);
+        var child = new GameObject("Child");
+        child.transform.SetParent(root.transform);
+        child.layer = 5;
+        var label = child.AddComponent<Text>();
+        label.text = "hi";
+        var button = child.AddComponent<Button>();
+        bool clicked = false;
+        button.onClick.AddListener(() => clicked = true);
+        var holder = root.AddComponent<Holder>();
+        holder.Child = child;
+        holder.Label = label;
+        holder.Labels.Add(label);
+        holder.Outside = outside;
+        holder.Count = 3;
+        holder.Hidden = 2;
+        Assert.Empty(holder.Calls);
+
+        var copy = UnityEngine.Object.Instantiate(holder, outside.transform);
+        Assert.Equal("Root(Clone)", copy.name);
+        Assert.False(copy.gameObject.activeSelf);
+        Assert.Same(copy.transform.Find("Child").gameObject, copy.Child);
+        Assert.NotSame(child, copy.Child);
+        Assert.Same(copy.Child.GetComponent<Text>(), copy.Label);
+        Assert.Same(copy.Label, copy.Labels[0]);
+        Assert.Same(outside, copy.Outside);
+        Assert.Equal("hi", copy.Label.text);
+        Assert.Equal(5, copy.Child.layer);
+        Assert.Equal(1, copy.Hidden);
+        copy.Child.GetComponent<Button>().onClick.Invoke();
+        Assert.False(clicked);
+        Assert.Empty(copy.Calls);
+
+        copy.gameObject.SetActive(true);
+        Assert.True(copy.SawCount);
+        Assert.Equal(new[] { "Awake", "OnEnable" }, copy.Calls);
+        Assert.Empty(holder.Calls);
+        Assert.NotNull(GameObject.Find("Outside/Root(Clone)/Child"));
+        Assert.Null(GameObject.Find("Root/Child"));
+    }
+
+    [Fact]
+    public void DestroyedObjectsEqualNullAndMessagesFollowTheLifecycle()
+    {
+        TestScene.Reset();
+        var go = new GameObject("Host");
+        go.SetActive(false);
+        var holder = go.AddComponent<Holder>();
+        holder.Count = 3;
+        EngineHost.Frame();
+        Assert.Empty(holder.Calls);
+        go.SetActive(true);
+        Assert.True(holder.SawCount);
+        EngineHost.Frame();
+        EngineHost.Frame();
+        holder.enabled = false;
+        EngineHost.Frame();
+        holder.enabled = true;
+        holder.Count = -1;
+        EngineHost.Frame();
+        Assert.True(TestScene.Logged("InvalidOperationException: bad count"));
+        EngineHost.Frame();
+        EngineHost.Pause(true);
+        var calls = holder.Calls;
+        UnityEngine.Object.Destroy(go);
+        Assert.Equal(new[] { "Awake", "OnEnable", "Start", "Update", "Update", "OnDisable", "OnEnable", "Update", "Update", "Pause True", "OnDisable", "OnDestroy" }, calls);
+        Assert.True(go == null);
+        Assert.True(holder == null);
+        Assert.False(holder);
+        Assert.Null(GameObject.Find("Host"));
+    }
+
+    public class Runner : MonoBehaviour
+    {
+        public List<string> Steps = new List<string>();
+
+        public IEnumerator Outer(WWW www)
+        {
+            Steps.Add("begin " + Time.frameCount);
+            yield return null;
+            Steps.Add("null " + Time.frameCount);
+            yield return new WaitForSeconds(0.3f);
+            Steps.Add("seconds " + Time.frameCount);
+            yield return Inner();
+            Steps.Add("nested " + Time.frameCount);
+            yield return new WaitForEndOfFrame();
+            Steps.Add("end " + Time.frameCount);
+            yield return www;
+            Steps.Add("www " + (www.error ?? www.text));
+        }
+
+        IEnumerator Inner()
+        {
+            yield return 0;
+            Steps.Add("inner " + Time.frameCount);
+        }
+    }
+
+    [Fact]
+    public void CoroutinesWaitAndStopWithTheirBehaviour()
+    {
+        TestScene.Reset();
+        EngineHost.DeltaTime = 0.125f;
+        var free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+        free.Stop();
+        var listener = new HttpListener();
+        listener.Prefixes.Add(url);
+        listener.Start();
+        var serve = new Thread(() =>
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                var ctx = listener.GetContext();
+                bool found = ctx.Request.Url.AbsolutePath == "/version.txt";
+                ctx.Response.StatusCode = found ? 200 : 404;
+                var body = Encoding.UTF8.GetBytes(found ? "1.0.0" : "missing");
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }
+        });
+        serve.Start();
+        try
+        {
+            var runner = new GameObject("Runner").AddComponent<Runner>();
+            runner.StartCoroutine(runner.Outer(new WWW(url + "version.txt")));
+            Assert.Equal(new[] { "begin 0" }, runner.Steps);
+            Assert.True(EngineHost.RunUntil(() => runner.Steps.Count == 7));
+            Assert.Equal(new[] { "begin 0", "null 1", "seconds 4", "inner 5", "nested 6", "end 6", "www 1.0.0" }, runner.Steps);
+
+            var missing = new WWW(url + "none.txt");
+            Assert.True(EngineHost.RunUntil(() => missing.isDone));
+            Assert.StartsWith("404", missing.error);
+
+            var stopped = new GameObject("Stopped").AddComponent<Runner>();
+            stopped.StartCoroutine(stopped.Outer(null));
+            UnityEngine.Object.Destroy(stopped.gameObject);
+            EngineHost.Frame();
+            Assert.Single(stopped.Steps);
+        }
+        finally
+        {
+            listener.Stop();
+        }
+    }
+}
