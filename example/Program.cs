@@ -11,23 +11,7 @@ public static class Program
 {
     public static int Main()
     {
-        var camera = new GameObject("Main Camera");
-        camera.tag = "MainCamera";
-        camera.AddComponent<Camera>();
-        var uiRoot = new GameObject("UIRoot");
-        uiRoot.AddComponent<RectTransform>();
-        var popUp = new GameObject("PopUpUI");
-        popUp.AddComponent<RectTransform>();
-        popUp.transform.SetParent(uiRoot.transform, false);
-        new GameObject("AudioSystem");
-
-        var host = new GameObject("GameMgr");
-        host.SetActive(false);
-        var mgr = host.AddComponent<GameMgr>();
-        mgr.Updated = true;
-        mgr.ShowInput = false;
-        mgr.PopUpUI = popUp;
-        host.SetActive(true);
+        BuildScene(true, false);
 
         var lines = new BlockingCollection<string>();
         var reader = new Thread(() =>
@@ -53,5 +37,31 @@ public static class Program
 
         EngineHost.Reset();
         return 0;
+    }
+
+    /// <summary>
+    /// The scene's objects: main camera, the UI root with its pop-up layer, AudioSystem, and the GameMgr
+    /// object with its inspector fields set before Awake.
+    /// </summary>
+    public static GameMgr BuildScene(bool updated, bool showInput)
+    {
+        var camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        var uiRoot = new GameObject("UIRoot");
+        uiRoot.AddComponent<RectTransform>();
+        var popUp = new GameObject("PopUpUI");
+        popUp.AddComponent<RectTransform>();
+        popUp.transform.SetParent(uiRoot.transform, false);
+        new GameObject("AudioSystem");
+
+        var host = new GameObject("GameMgr");
+        host.SetActive(false);
+        var mgr = host.AddComponent<GameMgr>();
+        mgr.Updated = updated;
+        mgr.ShowInput = showInput;
+        mgr.PopUpUI = popUp;
+        host.SetActive(true);
+        return mgr;
     }
 }

@@ -7,8 +7,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Builds the first scene as the example host does (main camera, UI root with its pop-up layer,
-/// AudioSystem, the GameMgr object with its inspector fields set before Awake) in a fresh folder.
+/// The first scene, built by the example host, in a fresh folder.
 /// </summary>
 public static class TestScene
 {
@@ -41,28 +40,12 @@ public static class TestScene
     }
 
     /// <summary>
-    /// Builds the scene objects and GameMgr, then runs its first frame (Start).
+    /// Builds the scene objects and GameMgr as the example host does, then runs its first frame (Start).
     /// </summary>
     public static GameMgr Start(bool updated = false, bool showInput = false, bool reset = true)
     {
         if (reset) Reset();
-        var camera = new GameObject("Main Camera");
-        camera.tag = "MainCamera";
-        camera.AddComponent<Camera>();
-        var uiRoot = new GameObject("UIRoot");
-        uiRoot.AddComponent<RectTransform>();
-        var popUp = new GameObject("PopUpUI");
-        popUp.AddComponent<RectTransform>();
-        popUp.transform.SetParent(uiRoot.transform, false);
-        new GameObject("AudioSystem");
-
-        var host = new GameObject("GameMgr");
-        host.SetActive(false);
-        var mgr = host.AddComponent<GameMgr>();
-        mgr.Updated = updated;
-        mgr.ShowInput = showInput;
-        mgr.PopUpUI = popUp;
-        host.SetActive(true);
+        var mgr = Program.BuildScene(updated, showInput);
         EngineHost.Frame();
         return mgr;
     }

@@ -153,14 +153,7 @@ namespace UnityEngine
 
         public Component AddComponent(Type componentType)
         {
-            var c = (Component)Activator.CreateInstance(componentType, true);
-            if (c is Transform t)
-            {
-                if (t is RectTransform && !(trans is RectTransform)) SetTransform(t);
-                return trans;
-            }
-            c.owner = this;
-            components.Add(c);
+            var c = AddComponentSilently(componentType);
             if (c is MonoBehaviour mb && inScene)
             {
                 EngineHost.behaviours.Add(mb);
