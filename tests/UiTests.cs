@@ -160,26 +160,32 @@ public class UiTests
     }
 
     [Fact]
-    public void LuaViewShownByTheEKeyGetsItsLifecycleThroughItsBridge()
+    public void LuaViewShownByTheEKeyGetsItsLifecycleAndStateThroughItsBridge()
     {
         GameMgr mgr = TestScene.Start();
         mgr.luaenv.DoString(@"
             calls = {}
             local function rec(name) return function(self) table.insert(calls, name) end end
-            local view = {}
+            view = {}
             for _, name in ipairs({'OnRegister', 'OnInit', 'OnShow', 'OnHide', 'OnDestroy', 'OnRemove', 'Update', 'FixedUpdate'}) do
                 view[name] = rec(name)
+            end
+            for _, name in ipairs({'isInit', 'isShow', 'Parent'}) do
+                view[name .. '_get'] = function(self) return self[name] end
+                view[name .. '_set'] = function(self, value) self[name] = value end
             end
             CS.UIManager.Instance:RegisterUI('F10001_VIEW', view)");
         EngineHost.Frame(KeyCode.E);
         EngineHost.Frame();
+        object[] shown = mgr.luaenv.DoString("return view.Parent, view.isInit, view.isShow");
+        Assert.Equal(new object[] { "", true, true }, shown);
         EngineHost.Frame();
         UIManager.Instance.DestroyUI("F10001_VIEW");
         UIManager.Instance.DestroyUI("F10001_VIEW");
         EngineHost.Frame();
 
-        object[] result = mgr.luaenv.DoString("return table.concat(calls, ',')");
-        Assert.Equal("OnRegister,OnInit,OnShow,FixedUpdate,Update,FixedUpdate,Update,OnHide,OnDestroy", result[0]);
+        object[] result = mgr.luaenv.DoString("return table.concat(calls, ','), view.isInit, view.isShow");
+        Assert.Equal(new object[] { "OnRegister,OnInit,OnShow,FixedUpdate,Update,FixedUpdate,Update,OnHide,OnDestroy", false, false }, result);
     }
 
     [Fact]

@@ -54,7 +54,7 @@ public class UIManager
     /// <summary>
     /// 注册界面, 同 id 已存在时替换
     /// </summary>
-    public void RegisterUI(string id, IUIView view)
+    public void RegisterUI(string id, ILuaUIView view)
     {
         viewDic[id] = view;
         initSet.Remove(id);
