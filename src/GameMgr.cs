@@ -658,7 +658,7 @@ public class GameMgr : MonoBehaviour
 
             if (www.error != null)
             {
-                OnUpdateFailed(string.Empty);
+                OnUpdateFailed(www.error);
                 yield break;
             }
 
@@ -688,7 +688,7 @@ public class GameMgr : MonoBehaviour
 
             if (www.error != null)
             {
-                OnUpdateFailed(string.Empty);
+                OnUpdateFailed(www.error);
                 yield break;
             }
             moduleData = (LANLAZA.Data.LtiJson.JsonData)LANLAZA.Data.LtiJson.JsonMapper.ToObject(www.text);
@@ -707,6 +707,12 @@ public class GameMgr : MonoBehaviour
     /// </summary>
     public static void OnUpdateFailed(string msg)
     {
+        C00003MsgVO vo = new C00003MsgVO();
+        vo.dialogType = C00003Type.ALERT;
+        vo.title = "提示";
+        vo.content = msg;
+        C00003View view = UIManager.Instance.ShowUI("C00003_VIEW", string.Empty) as C00003View;
+        view.data = vo;
     }
 
     public static LANLAZA.Data.LtiJson.JsonData jsonVersion;

@@ -18,7 +18,10 @@ using Xunit;
 public class ResourceServerFixture : IDisposable
 {
     public readonly int Port;
+    /// <summary>The Windows folder the server serves from.</summary>
+    public readonly string Served;
     readonly Process server;
+    readonly string temp = Directory.CreateTempSubdirectory("resource-server-test-").FullName;
 
     public ResourceServerFixture()
     {
@@ -26,8 +29,10 @@ public class ResourceServerFixture : IDisposable
         start.ArgumentList.Add(Path.Combine(RepoRoot(), "stubs", "ResourceServer", "server.py"));
         start.ArgumentList.Add("0");
         start.ArgumentList.Add("14.0.1");
+        start.Environment["TMPDIR"] = temp;
         server = Process.Start(start);
         Port = int.Parse(server.StandardOutput.ReadLine());
+        Served = Path.Combine(Directory.GetDirectories(temp)[0], "StreamingAssets", "Windows");
     }
 
     static string RepoRoot([CallerFilePath] string testFile = "")
@@ -54,6 +59,7 @@ public class ResourceServerFixture : IDisposable
         // SIGTERM, so the server removes its serve folder
         Process.Start("kill", server.Id.ToString()).WaitForExit();
         server.WaitForExit();
+        Directory.Delete(temp, true);
     }
 }
 
@@ -177,11 +183,38 @@ public class StartupTests : IClassFixture<ResourceServerFixture>, IDisposable
         UseProxy(closedPort);
         TestScene.Start(updated: true, reset: false);
 
-        string shown = null;
-        Assert.True(EngineHost.RunUntil(() => !string.IsNullOrEmpty(shown = HintContent(GameObject.Find("UIRoot").transform))));
+        string shown = ShownHint();
         Assert.True(TestScene.Logged(shown));
         Assert.Equal(0, mediator.Inits);
         Assert.False(Directory.Exists(Util.DataPath));
+    }
+
+    [Fact]
+    public void MissingFileListShowsItsErrorAndTheEntryModuleIsNotRun()
+    {
+        string files = Path.Combine(server.Served, "files.txt");
+        File.Move(files, files + ".away");
+        try
+        {
+            GlobalData.bUseLoaclLuaCode = false;
+            TestScene.Start(updated: true, reset: false);
+            Assert.StartsWith("404", ShownHint());
+        }
+        finally
+        {
+            File.Move(files + ".away", files);
+        }
+        Assert.True(TestScene.Logged("RequestFile"));
+        for (int i = 0; i < 10; i++) EngineHost.Frame();
+        Assert.Equal(0, mediator.Inits);
+        Assert.False(TestScene.Logged("VelriniaXlua/main from the resource server"));
+    }
+
+    static string ShownHint()
+    {
+        string shown = null;
+        Assert.True(EngineHost.RunUntil(() => !string.IsNullOrEmpty(shown = HintContent(GameObject.Find("UIRoot").transform))));
+        return shown;
     }
 
     static string HintContent(Transform node)
