@@ -46,6 +46,8 @@ public class NetTests
         Assert.True(TestScene.Logged("不存在命令:30201-1"));
     }
 
+    const string SendFromLua = "CS.GameMgr.Instance.SendMsgPool:Enqueue(CS.Platform.Net.SendMsgVO(4011, 1, 2, 'lua-string', false, CS.Platform.Net.SocketType.Hall))";
+
     [Fact]
     public void SentMessageGoesOutAndReplyComesBackUntilClose()
     {
@@ -74,6 +76,12 @@ public class NetTests
             stream.Write(frame, 6, 10);
             Assert.True(EngineHost.RunUntil(() => reply != null));
             Assert.Equal(new byte[] { 7, 8 }, reply);
+
+            // a Lua message's body is a Lua string
+            mgr.luaenv.DoString(SendFromLua);
+            EngineHost.Frame();
+            Assert.Equal(new byte[] { 0, 0, 0, 20, 0, 0, 0x0F, 0xAB, 0, 1, 0, 0, 0, 2 }, ReadExactly(stream, 14));
+            Assert.Equal("lua-string", System.Text.Encoding.UTF8.GetString(ReadExactly(stream, 10)));
 
             mgr.SendMsgPool.Enqueue(new SendMsgVO(2002, 5, 1, null, false, SocketType.Match));
             EngineHost.Frame();
@@ -105,6 +113,11 @@ public class NetTests
             EngineHost.Frame();
             Assert.Equal(new byte[] { 3 }, got);
             Assert.True(TestScene.Logged("send message! 消息号:10007"));
+
+            mgr.luaenv.DoString("CS.GameMgr.Instance:AddMsgHandler(4011, 0, function(bytes) got = bytes end)");
+            mgr.luaenv.DoString(SendFromLua);
+            EngineHost.Frame();
+            Assert.Equal("lua-string", mgr.luaenv.DoString("return got")[0]);
         }
         finally
         {

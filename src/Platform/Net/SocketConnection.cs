@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using UnityEngine;
 
@@ -54,7 +55,8 @@ namespace Platform.Net
                 return;
             }
 
-            byte[] body = tbuff as byte[];
+            // Lua 发来的消息体是字符串
+            byte[] body = tbuff is string ? Encoding.UTF8.GetBytes((string)tbuff) : tbuff as byte[];
             if (body == null)
             {
                 body = new byte[0];

@@ -1,3 +1,4 @@
+using System.Text;
 using Platform.Net;
 using UnityEngine;
 
@@ -29,7 +30,7 @@ namespace Platform.Model.ServerAi
             ReciveMsgVO msg = new ReciveMsgVO();
             msg.channel = channel;
             msg.type = type;
-            msg.bytes = tbuff as byte[];
+            msg.bytes = tbuff is string ? Encoding.UTF8.GetBytes((string)tbuff) : tbuff as byte[];
             GameMgr.Instance.ReciveMsgPool.Enqueue(msg);
         }
 
