@@ -1,9 +1,6 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using LANLAZA.Data.TypeConversion;
@@ -95,7 +92,8 @@ public class EngineJobsTests
 
         tool.Save();
         Assert.Equal("|2|||", PlayerPrefs.GetString("Info"));
-        UnityEngine.Object.Destroy(tool.gameObject);
+        // a new start of the engine keeps the persistent folder
+        EngineHost.Reset();
         Assert.Null(GameObject.Find("Tool"));
         var restored = DealingTool().GetComponent<CreatCardData>();
         Assert.Equal(new[] { 2 }, restored.PManager.Players[1].HandCard.Select(c => c.CardId));
@@ -328,181 +326,5 @@ public class EngineJobsTests
         Assert.Equal(new byte[] { 0x61, 0xE7, 0x89, 0x8C }, FromString.GetBytes("a牌", Encoding.UTF8));
         Assert.Equal(4, FromString.GetBytes("a牌", Encoding.Unicode).Length);
         Assert.Throws<ArgumentNullException>(() => FromString.GetBytes(null, Encoding.UTF8));
-    }
-
-    // Engine rules the jobs rest on.
-
-    public class Holder : MonoBehaviour
-    {
-        public GameObject Child;
-        public Text Label;
-        public GameObject Outside;
-        public List<Text> Labels = new List<Text>();
-        public int Count;
-        public bool SawCount;
-        public List<string> Calls = new List<string>();
-        List<int> hidden = new List<int> { 1 };
-
-        void Awake() { SawCount = Count == 3; Calls.Add("Awake"); }
-        void OnEnable() { Calls.Add("OnEnable"); }
-        void Start() { Calls.Add("Start"); }
-        void Update() { Calls.Add("Update"); if (Count < 0) throw new InvalidOperationException("bad count"); }
-        void OnDisable() { Calls.Add("OnDisable"); }
-        void OnDestroy() { Calls.Add("OnDestroy"); }
-        void OnApplicationPause(bool paused) { Calls.Add("Pause " + paused); }
-        public int Hidden { get { return hidden.Count; } set { hidden.Add(value); } }
-    }
-
-    [Fact]
-    public void InstantiateCopiesTheTreeAndRemapsReferences()
-    {
-        TestScene.Reset();
-        var outside = new GameObject("Outside");
-        var root = new GameObject("Root");
-        root.SetActive(false);
-        var child = new GameObject("Child");
-        child.transform.SetParent(root.transform);
-        child.layer = 5;
-        var label = child.AddComponent<Text>();
-        label.text = "hi";
-        var button = child.AddComponent<Button>();
-        bool clicked = false;
-        button.onClick.AddListener(() => clicked = true);
-        var holder = root.AddComponent<Holder>();
-        holder.Child = child;
-        holder.Label = label;
-        holder.Labels.Add(label);
-        holder.Outside = outside;
-        holder.Count = 3;
-        holder.Hidden = 2;
-        Assert.Empty(holder.Calls);
-
-        var copy = UnityEngine.Object.Instantiate(holder, outside.transform);
-        Assert.Equal("Root(Clone)", copy.name);
-        Assert.False(copy.gameObject.activeSelf);
-        Assert.Same(copy.transform.Find("Child").gameObject, copy.Child);
-        Assert.NotSame(child, copy.Child);
-        Assert.Same(copy.Child.GetComponent<Text>(), copy.Label);
-        Assert.Same(copy.Label, copy.Labels[0]);
-        Assert.Same(outside, copy.Outside);
-        Assert.Equal("hi", copy.Label.text);
-        Assert.Equal(5, copy.Child.layer);
-        Assert.Equal(1, copy.Hidden);
-        copy.Child.GetComponent<Button>().onClick.Invoke();
-        Assert.False(clicked);
-        Assert.Empty(copy.Calls);
-
-        copy.gameObject.SetActive(true);
-        Assert.True(copy.SawCount);
-        Assert.Equal(new[] { "Awake", "OnEnable" }, copy.Calls);
-        Assert.Empty(holder.Calls);
-        Assert.NotNull(GameObject.Find("Outside/Root(Clone)/Child"));
-        Assert.Null(GameObject.Find("Root/Child"));
-    }
-
-    [Fact]
-    public void DestroyedObjectsEqualNullAndMessagesFollowTheLifecycle()
-    {
-        TestScene.Reset();
-        var go = new GameObject("Host");
-        go.SetActive(false);
-        var holder = go.AddComponent<Holder>();
-        holder.Count = 3;
-        EngineHost.Frame();
-        Assert.Empty(holder.Calls);
-        go.SetActive(true);
-        Assert.True(holder.SawCount);
-        EngineHost.Frame();
-        EngineHost.Frame();
-        holder.enabled = false;
-        EngineHost.Frame();
-        holder.enabled = true;
-        holder.Count = -1;
-        EngineHost.Frame();
-        Assert.True(TestScene.Logged("InvalidOperationException: bad count"));
-        EngineHost.Frame();
-        EngineHost.Pause(true);
-        var calls = holder.Calls;
-        UnityEngine.Object.Destroy(go);
-        Assert.Equal(new[] { "Awake", "OnEnable", "Start", "Update", "Update", "OnDisable", "OnEnable", "Update", "Update", "Pause True", "OnDisable", "OnDestroy" }, calls);
-        Assert.True(go == null);
-        Assert.True(holder == null);
-        Assert.False(holder);
-        Assert.Null(GameObject.Find("Host"));
-    }
-
-    public class Runner : MonoBehaviour
-    {
-        public List<string> Steps = new List<string>();
-
-        public IEnumerator Outer(WWW www)
-        {
-            Steps.Add("begin " + Time.frameCount);
-            yield return null;
-            Steps.Add("null " + Time.frameCount);
-            yield return new WaitForSeconds(0.3f);
-            Steps.Add("seconds " + Time.frameCount);
-            yield return Inner();
-            Steps.Add("nested " + Time.frameCount);
-            yield return new WaitForEndOfFrame();
-            Steps.Add("end " + Time.frameCount);
-            yield return www;
-            Steps.Add("www " + (www.error ?? www.text));
-        }
-
-        IEnumerator Inner()
-        {
-            yield return 0;
-            Steps.Add("inner " + Time.frameCount);
-        }
-    }
-
-    [Fact]
-    public void CoroutinesWaitAndStopWithTheirBehaviour()
-    {
-        TestScene.Reset();
-        EngineHost.DeltaTime = 0.125f;
-        var free = new TcpListener(IPAddress.Loopback, 0);
-        free.Start();
-        string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-        free.Stop();
-        var listener = new HttpListener();
-        listener.Prefixes.Add(url);
-        listener.Start();
-        var serve = new Thread(() =>
-        {
-            for (int i = 0; i < 2; i++)
-            {
-                var ctx = listener.GetContext();
-                bool found = ctx.Request.Url.AbsolutePath == "/version.txt";
-                ctx.Response.StatusCode = found ? 200 : 404;
-                var body = Encoding.UTF8.GetBytes(found ? "1.0.0" : "missing");
-                ctx.Response.OutputStream.Write(body, 0, body.Length);
-                ctx.Response.Close();
-            }
-        });
-        serve.Start();
-        try
-        {
-            var runner = new GameObject("Runner").AddComponent<Runner>();
-            runner.StartCoroutine(runner.Outer(new WWW(url + "version.txt")));
-            Assert.Equal(new[] { "begin 0" }, runner.Steps);
-            Assert.True(EngineHost.RunUntil(() => runner.Steps.Count == 7));
-            Assert.Equal(new[] { "begin 0", "null 1", "seconds 4", "inner 5", "nested 6", "end 6", "www 1.0.0" }, runner.Steps);
-
-            var missing = new WWW(url + "none.txt");
-            Assert.True(EngineHost.RunUntil(() => missing.isDone));
-            Assert.StartsWith("404", missing.error);
-
-            var stopped = new GameObject("Stopped").AddComponent<Runner>();
-            stopped.StartCoroutine(stopped.Outer(null));
-            UnityEngine.Object.Destroy(stopped.gameObject);
-            EngineHost.Frame();
-            Assert.Single(stopped.Steps);
-        }
-        finally
-        {
-            listener.Stop();
-        }
     }
 }

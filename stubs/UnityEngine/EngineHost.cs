@@ -4,7 +4,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
+using System.Text.Json;
 using System.Threading;
 
 namespace UnityEngine
@@ -73,7 +75,7 @@ namespace UnityEngine
             GameObject.scene.Clear();
             behaviours.Clear();
             coroutines.Clear();
-            PlayerPrefs.DeleteAll();
+            PlayerPrefs.Unload();
             Time.time = 0;
             Time.frameCount = 0;
             DeltaTime = 0.05f;
@@ -215,48 +217,67 @@ namespace UnityEngine
         public static int sleepTimeout { get; set; } = -2;
     }
 
-    // In memory only.
+    // Kept in one plain file, PlayerPrefs.json under Application.persistentDataPath, read when the
+    // folder is first used and written at each change, so the values survive a new process.
     public static class PlayerPrefs
     {
-        static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        static readonly Dictionary<string, string> values = new Dictionary<string, string>();
+        static string loadedFrom;
 
-        static T Get<T>(string key, T defaultValue)
+        // Under the lock: the values of the current persistent folder.
+        static Dictionary<string, string> Values()
         {
-            lock (values) return values.TryGetValue(key, out var v) && v is T t ? t : defaultValue;
+            string file = Path.Combine(Application.persistentDataPath, "PlayerPrefs.json");
+            if (file != loadedFrom)
+            {
+                values.Clear();
+                if (File.Exists(file))
+                    foreach (var pair in JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file)))
+                        values[pair.Key] = pair.Value;
+                loadedFrom = file;
+            }
+            return values;
         }
 
-        static void Set(string key, object value)
+        static void Write()
         {
-            lock (values) values[key] = value;
+            Directory.CreateDirectory(Path.GetDirectoryName(loadedFrom));
+            File.WriteAllText(loadedFrom, JsonSerializer.Serialize(values));
         }
 
-        public static string GetString(string key) { return Get(key, ""); }
-        public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
-        public static int GetInt(string key) { return Get(key, 0); }
-        public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
-        public static float GetFloat(string key) { return Get(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
-        public static void SetString(string key, string value) { Set(key, value); }
-        public static void SetInt(string key, int value) { Set(key, value); }
-        public static void SetFloat(string key, float value) { Set(key, value); }
+        // The engine's reset: the values are read again from the persistent folder at their next use.
+        internal static void Unload()
+        {
+            lock (values) loadedFrom = null;
+        }
+
+        public static string GetString(string key) { return GetString(key, ""); }
+
+        public static string GetString(string key, string defaultValue)
+        {
+            lock (values) return Values().TryGetValue(key, out var v) ? v : defaultValue;
+        }
+
+        public static void SetString(string key, string value)
+        {
+            lock (values)
+            {
+                Values()[key] = value;
+                Write();
+            }
+        }
 
         public static bool HasKey(string key)
         {
-            lock (values) return values.ContainsKey(key);
+            lock (values) return Values().ContainsKey(key);
         }
 
         public static void DeleteKey(string key)
         {
-            lock (values) values.Remove(key);
-        }
-
-        public static void DeleteAll()
-        {
-            lock (values) values.Clear();
-        }
-
-        public static void Save()
-        {
+            lock (values)
+            {
+                if (Values().Remove(key)) Write();
+            }
         }
     }
 }
