@@ -424,7 +424,7 @@ public  class Proxys
     public const string F108_PROXY = "F108_PROXY";
     public const string F109_PROXY = "F109_PROXY";
     public const string F110_PROXY = "F110_PROXY";
-    public const string F111_PROXY = "F110_PROXY";
+    public const string F111_PROXY = "F111_PROXY";
     public const string F112_PROXY = "F112_PROXY";
     public const string F113_PROXY = "F113_PROXY";
     public const string F123_PROXY = "F123_PROXY";

@@ -228,10 +228,11 @@ public class GameMgr : MonoBehaviour
                             string[] assets = bundle.GetAllAssetNames();
                             for (int i = 0; i < assets.Length; i++)
                             {
-                                if (assets[i].IndexOf(pathS) > -1)
+                                if (assets[i].IndexOf("/" + pathS + ".") > -1)
                                 {
                                     TextAsset textAsset = bundle.LoadAsset(assets[i]) as TextAsset;
                                     data = Encoding.UTF8.GetBytes(textAsset.ToString());
+                                    break;
                                 }
                             }
                         }
@@ -284,7 +285,6 @@ public class GameMgr : MonoBehaviour
 
     IEnumerator CheckVersion()
     {
-        PlayerPrefs.DeleteKey(VersionKey);
         Debug.LogError("versionUrl:" + versionUrl);
 
         WWW www = new WWW(versionUrl);

@@ -91,13 +91,8 @@ public class Move : MonoBehaviour
             return;
         }
 
-        // Items are placed downward from the grid top, so the scroll offset becomes a negative y.
-        vec2.y = -vec2.y;
-
-        if (Index < LastIndex) //一种优化算法
-        {
-            vec2.y += ItemHeight;
-        }
+        // Items are placed downward from the grid top, so row Index starts at a negative y.
+        vec2.y = -Index * ItemHeight;
 
         LastIndex = Index;//更新LastIndex
 
@@ -112,7 +107,7 @@ public class Move : MonoBehaviour
             {
                 data = DateList[Finalindex].ToString();
             }
-            else
+            else if (DateList.Count > 0)
             {
                 // Past the data end the last value is shown, but the item is hidden just below.
                 data = DateList[DateList.Count - 1].ToString();
@@ -134,6 +129,7 @@ public class Move : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.H))
           {
               InitData();
+              LastIndex = -1; //Index未变也刷新
               UpdatePos(Vector2.zero);//刷新位置
           }
 

@@ -93,8 +93,8 @@ public class PDKTest : MonoBehaviour {
         //增加非线性
         p *= p;
 
-        //x轴非线性映射
-        float x = Mathf.Pow((MaxCount - count) / MaxCount, p);
+        //x轴非线性映射, 超过MaxCount时按MaxCount算
+        float x = Mathf.Pow(Mathf.Clamp((MaxCount - count) / MaxCount, 0, 1), p);
 
         //x轴偏移计算公式
         offsetX = MinX + (162.85715f - 6.428571f * count - MinX) * x;

@@ -90,6 +90,14 @@ public class EngineJobsTests
         Assert.Equal(3, tool.AllCard.FindIndex(c => c.CardId == 5));
         Assert.Equal("2万", tool.Grid.GetChild(3).Find("Text").GetComponent<Text>().text);
 
+        // a card in another player's hand goes back to the pool from that hand
+        players[0].button.onClick.Invoke();
+        Click(tool, 2);
+        Assert.Empty(players[1].HandCard);
+        Assert.Equal(136, tool.AllCard.Count);
+        players[1].button.onClick.Invoke();
+        Click(tool, 2);
+
         tool.Save();
         Assert.Equal("|2|||", PlayerPrefs.GetString("Info"));
         // a new start of the engine keeps the persistent folder
@@ -130,17 +138,26 @@ public class EngineJobsTests
         scroll.onValueChanged.Invoke(new Vector2(0, 0.5f));
         Assert.Equal(2, move.Index);
         Assert.Equal(new[] { "2", "3", "4", "5", "6" }, shown());
+        Assert.Equal(-200, move.MoveItemList[0].Rect.anchoredPosition.y);
 
         grid.anchoredPosition = new Vector2(0, 900);
         scroll.onValueChanged.Invoke(Vector2.zero);
         Assert.Equal(4, move.Index);
         Assert.Equal(new[] { "4", "5", "6" }, shown());
+        // a fling back up lands partway into row 1
+        grid.anchoredPosition = new Vector2(0, 130);
+        scroll.onValueChanged.Invoke(Vector2.zero);
+        Assert.Equal(new[] { -100f, -200f }, move.MoveItemList.Take(2).Select(m => m.Rect.anchoredPosition.y));
 
         move.DateCount = 2;
         EngineHost.Frame(KeyCode.H);
         Assert.Equal(0, move.Index);
         Assert.Equal(new[] { "0", "1" }, shown());
         Assert.Equal(300, grid.sizeDelta.y);
+
+        move.DateCount = 0;
+        EngineHost.Frame(KeyCode.H);
+        Assert.Empty(shown());
     }
 
     static float Angle(float z)
@@ -193,6 +210,15 @@ public class EngineJobsTests
         Assert.Equal(0, middle.eulerAngles.z, 4);
         Assert.Equal(-fan.offsetX, ((RectTransform)parent.GetChild(0)).anchoredPosition.x, 3);
         Assert.Equal(Angle(fan.anglesZ), parent.GetChild(2).eulerAngles.z, 3);
+
+        // past MaxCount the spacing stays at MinX
+        fan.Count = 16;
+        EngineHost.Frame(KeyCode.W);
+        Assert.Equal(60, fan.offsetX);
+        Assert.Equal(-0.015625f * 81 - 1, fan.anglesZ, 4);
+        Assert.Equal(17, parent.childCount);
+        for (int i = 0; i < 17; i++)
+            Assert.False(float.IsNaN(((RectTransform)parent.GetChild(i)).anchoredPosition.x + parent.GetChild(i).eulerAngles.z));
     }
 
     [Fact]

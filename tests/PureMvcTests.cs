@@ -121,10 +121,21 @@ public class PureMvcTests
             ApplicationFacade.Instance.SendNotification("TEST_NOTE", 7);
             Assert.Empty(first.Received);
             Assert.Equal(7, Assert.Single(second.Received).Body);
+
+            // two data-handler names from the registry keep two handlers
+            var f110 = new CountingProxy(Proxys.F110_PROXY);
+            var f111 = new CountingProxy(Proxys.F111_PROXY);
+            ApplicationFacade.Instance.RegisterProxy(f110);
+            ApplicationFacade.Instance.RegisterProxy(f111);
+            Assert.Equal(0, f110.Removed);
+            Assert.Same(f110, ApplicationFacade.Instance.RetrieveProxy(Proxys.F110_PROXY));
+            Assert.Same(f111, ApplicationFacade.Instance.RetrieveProxy(Proxys.F111_PROXY));
         }
         finally
         {
             ApplicationFacade.Instance.RemoveMediator("TEST_MEDIATOR");
+            ApplicationFacade.Instance.RemoveProxy(Proxys.F110_PROXY);
+            ApplicationFacade.Instance.RemoveProxy(Proxys.F111_PROXY);
         }
     }
 

@@ -196,6 +196,12 @@ public class XLuaTests : IDisposable
         {
             writer.Write("main_from = 'bundle'");
         }
+        // a later script whose name begins with the same path is not loaded instead
+        using (var zip = ZipFile.Open(Util.DataPath + "velriniaxlua", ZipArchiveMode.Update))
+        using (var writer = new StreamWriter(zip.CreateEntry("assets/lua/velriniaxlua/main_old.lua.txt").Open()))
+        {
+            writer.Write("main_from = 'main_old'");
+        }
         var mgr = TestScene.Start(reset: false);
 
         Assert.Equal("bundle", mgr.luaenv.DoString("return main_from")[0]);

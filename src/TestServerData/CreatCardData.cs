@@ -119,14 +119,14 @@ namespace TestServerData
                 if (pl != null)
                 {
                     // Membership in AllCard decides direction: a card in the pool goes to the
-                    // current player, otherwise it returns from that player to the pool.
+                    // current player, otherwise it returns from its owner to the pool.
                     if (AllCard.Contains(cardModel))
                     {
                         pl.AddCard(cardModel); 
                         AllCard.Remove(cardModel);
                     }
                     else {
-                        pl.Remove(cardModel);
+                        PManager.Players.Find(p => p.HandCard.Contains(cardModel)).Remove(cardModel);
                         cardModel.Model.transform.parent = Grid;
                         // Keeps the pool sorted by CardId, matching the visual order under Grid.
                         Insert(AllCard,cardModel);
