@@ -45,8 +45,7 @@ public class PDKTest : MonoBehaviour {
 
 
     /// <summary>
-    /// Ellipse y for a given x with semi-axes A and B; |x| above A makes the root argument negative
-    /// and yields NaN.
+    /// Ellipse y for a given x with semi-axes A and B; |x| above A gives 0, the ellipse's end.
     /// </summary>
     public float X(float x)
     {
@@ -54,7 +53,7 @@ public class PDKTest : MonoBehaviour {
         float b = Mathf.Pow(B, 2);
         float x2 = Mathf.Pow(x, 2);
 
-        return Mathf.Sqrt((1 - x2 / a) * b);
+        return Mathf.Sqrt(Mathf.Clamp(1 - x2 / a, 0, 1) * b);
     }
     public void Caculate()
     {

@@ -211,14 +211,17 @@ public class EngineJobsTests
         Assert.Equal(-fan.offsetX, ((RectTransform)parent.GetChild(0)).anchoredPosition.x, 3);
         Assert.Equal(Angle(fan.anglesZ), parent.GetChild(2).eulerAngles.z, 3);
 
-        // past MaxCount the spacing stays at MinX
-        fan.Count = 16;
+        // past MaxCount the spacing stays at MinX, and the outer cards past the ellipse's end
+        fan.Count = 30;
         EngineHost.Frame(KeyCode.W);
         Assert.Equal(60, fan.offsetX);
-        Assert.Equal(-0.015625f * 81 - 1, fan.anglesZ, 4);
-        Assert.Equal(17, parent.childCount);
-        for (int i = 0; i < 17; i++)
-            Assert.False(float.IsNaN(((RectTransform)parent.GetChild(i)).anchoredPosition.x + parent.GetChild(i).eulerAngles.z));
+        Assert.Equal(-0.015625f * 23 * 23 - 1, fan.anglesZ, 4);
+        Assert.Equal(31, parent.childCount);
+        for (int i = 0; i < 31; i++)
+        {
+            var rect = (RectTransform)parent.GetChild(i);
+            Assert.False(float.IsNaN(rect.anchoredPosition.x + rect.anchoredPosition.y + rect.eulerAngles.z));
+        }
     }
 
     [Fact]
