@@ -192,15 +192,12 @@ public class XLuaTests : IDisposable
         GlobalData.bUseRemoteCode = true;
         Directory.CreateDirectory(Util.DataPath);
         using (var zip = ZipFile.Open(Util.DataPath + "velriniaxlua", ZipArchiveMode.Create))
-        using (var writer = new StreamWriter(zip.CreateEntry("assets/lua/velriniaxlua/main.lua.txt").Open()))
         {
-            writer.Write("main_from = 'bundle'");
-        }
-        // a later script whose name begins with the same path is not loaded instead
-        using (var zip = ZipFile.Open(Util.DataPath + "velriniaxlua", ZipArchiveMode.Update))
-        using (var writer = new StreamWriter(zip.CreateEntry("assets/lua/velriniaxlua/main_old.lua.txt").Open()))
-        {
-            writer.Write("main_from = 'main_old'");
+            using (var writer = new StreamWriter(zip.CreateEntry("assets/lua/velriniaxlua/main.lua.txt").Open()))
+                writer.Write("main_from = 'bundle'");
+            // a later script whose name begins with the same path is not loaded instead
+            using (var writer = new StreamWriter(zip.CreateEntry("assets/lua/velriniaxlua/main_old.lua.txt").Open()))
+                writer.Write("main_from = 'main_old'");
         }
         var mgr = TestScene.Start(reset: false);
 
